@@ -1,0 +1,35 @@
+using UnityEngine;
+using System.Collections;
+
+public class DetectTime : MonoBehaviour {
+    public float detect_time;
+    public bool change;
+    public bool change1;
+    // Use this for initialization
+    void Start () {
+	
+	}
+	// Update is called once per frame
+	void Update () {
+        // Setting change shows "- " and the time, then starts the 2 s reset.
+        if (change){
+            gameObject.GetComponent<TextMesh>().text = "- " + detect_time.ToString();
+            change1 = true;
+            change = false;
+        }
+        if (change1)
+        {
+            StartCoroutine(rest());
+        }
+    }
+    /// <summary>
+    /// After 2 s the text is blanked and the time is zeroed.
+    /// </summary>
+    IEnumerator rest()
+    {
+        yield return new WaitForSeconds(2);
+        gameObject.GetComponent<TextMesh>().text = " ";
+        detect_time = 0;
+        change1 = false;
+    }
+}

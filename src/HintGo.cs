@@ -1,0 +1,99 @@
+using UnityEngine;
+
+/// <summary>
+/// Hint button: on tap, spends one hint and moves an itemfind marker to a random listed item.
+/// </summary>
+public class HintGo : MonoBehaviour {
+	private Camera CameraToGet;
+	public static GameObject[] ActiveListGOArray;
+	public string[] ListedObjectNames;
+	/// <summary>
+	/// hintfindstart2 gates new taps, hintfindstart spawns the marker, hintfindstart1 moves it, and
+	/// hintfindstart3 re-enables taps.
+	/// </summary>
+	bool hintfindstart,hintfindstart1,hintfindstart2,hintfindstart3;
+	int randno;
+	public GameObject FindHint;
+	GameObject objectfindani;
+	Vector3 t_pos;
+	// Use this for initialization
+	void Start () {
+		CameraToGet = GameObject.FindWithTag ("UiCam").camera;
+		this.audio.volume = SoundCont.MusicVolume;
+		this.audio.clip=SoundCont.ClickSoundGlobal;
+		hintfindstart2 = true;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (hintfindstart2 && !AppCount.PauseGame && Utility.isClicked_2D_CustomCamera (this.collider2D, CameraToGet) && AppCount.hintAvail > 0) {
+			GameObject Camera = GameObject.FindWithTag ("MainCamera");
+			// Resets zoom and pan so the marker's target is on screen.
+			Camera.camera.GetComponent<Camera> ().orthographicSize = 3.6f;
+			Camera.transform.position = new Vector3 (0f,0f, -10f);
+			this.audio.Play();
+			print ("Working With Camera");
+			GameObject ActiveObjectList = GameObject.Find ("ActiveList");
+			int NumberOfObjects = ActiveObjectList.transform.childCount;
+			if (NumberOfObjects > 0) {
+				int NumberOfActiveCount = GameObject.Find ("ActoveObjects").transform.childCount;
+				ListedObjectNames = new string[NumberOfObjects];
+				ActiveListGOArray = new GameObject[NumberOfObjects];
+				for (int i = 0; i < NumberOfObjects; i++) {
+					// List labels use spaces while scene objects use underscores, so "Red Cup"
+					// matches an object named "Red_Cup".
+					string Name = ActiveObjectList.transform.GetChild (i).gameObject.GetComponent<UILabel> ().text.Replace (" ", "_");
+					ListedObjectNames [i] = Name;	
+					for (int j = 0; j < NumberOfActiveCount; j++) {
+						if (ListedObjectNames [i] == GameObject.Find ("ActoveObjects").transform.GetChild (j).gameObject.name) {
+							ActiveListGOArray [i] = GameObject.Find ("ActoveObjects").transform.GetChild (j).gameObject;
+						}
+					}
+				}
+				// An entry whose label matched no scene object stays null, and picking it makes
+				// the next frame throw.
+				randno=Random.Range(0,ActiveListGOArray.Length);
+				hintfindstart=true;
+			}
+			// Spent even when the list is empty, in which case no marker appears.
+			AppCount.hintAvail-=1;
+			if(AppCount.hintAvail==0){
+				Color childcolor=this.gameObject.GetComponent<UI2DSprite>().color;
+				this.gameObject.GetComponent<UI2DSprite>().color=new Color(childcolor.r,childcolor.g,childcolor.b,0.3f);
+			}
+			UserStats.changedhappend1=true;
+			hintfindstart2 = false;
+			
+		}
+		if (hintfindstart) {
+			print("print the object name which is not loading properly <> "+ActiveListGOArray[randno].gameObject.name);
+			int ChildCount=ActiveListGOArray[randno].gameObject.transform.childCount;
+			objectfindani = (GameObject)Instantiate(Resources.Load("Prefeb/itemfind"), FindHint.transform.position, this.gameObject.transform.rotation);
+					
+			for(int i=0;i<ChildCount;i++){
+				Vector3 ObjectPos=ActiveListGOArray[randno].gameObject.transform.GetChild(i).gameObject.transform.position;
+				// Only the last child's position is kept, 0.2 below it, so the marker goes to that
+				// child.
+				t_pos =  new Vector3(ObjectPos.x,ObjectPos.y-0.2f,ObjectPos.z);
+			}
+			hintfindstart1=true;
+			hintfindstart=false;
+		}
+		if (hintfindstart1) {
+			objectfindani.transform.position = Vector3.MoveTowards (objectfindani.transform.position, t_pos, 0.1f);
+			// Needs an exact arrival; MoveTowards does land on the target once within the 0.1
+			// step.
+			if(Vector3.Distance(objectfindani.transform.position,t_pos)<=0f){
+					hintfindstart1=false;
+				Destroy(objectfindani,1.5f);
+				hintfindstart3=true;
+			}
+		}
+		if (hintfindstart3) {
+			hintfindstart2=true;
+			hintfindstart3=false;
+			
+		}
+	}
+	
+}
