@@ -1,0 +1,60 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+/// <summary>
+/// Base of every test: a new engine, empty PlayerPrefs, AppCount's state cleared and blank clips
+/// in SoundCont; helpers to build the objects a scene holds and to click them.
+/// </summary>
+public abstract class SceneTest {
+	protected static readonly AudioClip Blank = new AudioClip { name = "blank", length = 0.1f };
+
+	protected SceneTest () {
+		Engine.Reset ();
+		PlayerPrefs.DeleteAll ();
+		foreach (FieldInfo f in typeof(AppCount).GetFields (BindingFlags.Public | BindingFlags.Static)) {
+			f.SetValue (null, f.FieldType.IsValueType ? Activator.CreateInstance (f.FieldType) : null);
+		}
+		foreach (FieldInfo f in typeof(SoundCont).GetFields (BindingFlags.Public | BindingFlags.Static)) {
+			if (f.FieldType == typeof(AudioClip)) {
+				f.SetValue (null, Blank);
+			}
+		}
+	}
+
+	/// <summary>A new object in the scene, at a position, under a parent, with a tag.</summary>
+	protected static GameObject Make (string name, float x = 0f, float y = 0f, GameObject parent = null, string tag = "Untagged", params Type[] components) {
+		GameObject go = new GameObject (name, components);
+		go.tag = tag;
+		if (parent != null) {
+			go.transform.parent = parent.transform;
+		}
+		go.transform.position = new Vector3 (x, y, 0f);
+		return go;
+	}
+
+	/// <summary>An orthographic camera with a tag, looking along +z from (x, y, -10).</summary>
+	protected static Camera MakeCamera (string tag, float x = 0f, float y = 0f) {
+		GameObject go = new GameObject (tag + "Camera", typeof(Camera));
+		go.tag = tag;
+		go.transform.position = new Vector3 (x, y, -10f);
+		return go.camera;
+	}
+
+	/// <summary>Clicks where the object stands as seen through the camera, then plays that frame.</summary>
+	protected static void Click (GameObject target, Camera cam) {
+		ClickAt (target.transform.position, cam);
+	}
+
+	protected static void ClickAt (Vector3 world, Camera cam) {
+		Engine.Click (cam.WorldToScreenPoint (world));
+		Engine.Frame ();
+	}
+
+	protected static string Text (GameObject go) {
+		return go.GetComponent<UILabel> ().text;
+	}
+}
