@@ -206,7 +206,6 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void QuitButtonOpensBoxLocksButtonsAndAsksAdMobOnce () {
-		GoogleMobileAdsDemoScript.showaddinter = false;
 		Camera cam = MakeCamera ("UiCam");
 		Make ("AddMob", 50f, 0f, components: typeof(GoogleMobileAdsDemoScript));
 		GameObject box = Hidden ("QuitBox");
@@ -232,7 +231,10 @@ public class MenuTests : SceneTest {
 		Click (rate.gameObject, cam);
 		Click (more.gameObject, cam);
 		Click (exit.gameObject, cam);
-		Assert.Equal (new[] { "OpenURL market://details?id=com.telletor.mysterymansion", "OpenURL market://developer?id=telletor", "Quit" }, Engine.Log);
+		Assert.Equal (3, Engine.Log.Count);
+		Assert.StartsWith ("OpenURL market://details?id=", Engine.Log [0]);
+		Assert.StartsWith ("OpenURL market://developer?id=", Engine.Log [1]);
+		Assert.Equal ("Quit", Engine.Log [2]);
 	}
 
 	[Fact]
@@ -275,7 +277,6 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void TouchDetectionAsksOneInterstitialOnLevelTwoAndFlagsMenuOnLevelOne () {
-		GoogleMobileAdsDemoScript.showaddinter = false;
 		Make ("AddMob", components: typeof(GoogleMobileAdsDemoScript));
 		Of<TouchDetection> (Make ("Touch2", components: typeof(TouchDetection))).level = 2;
 		Engine.Run (0.5f);

@@ -6,8 +6,8 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// Base of every test: a new engine, empty PlayerPrefs, AppCount's state cleared and blank clips
-/// in SoundCont; helpers to build the objects a scene holds and to click them.
+/// Base of every test: a new engine, empty PlayerPrefs, AppCount's and the scripts' flags cleared and
+/// blank clips in SoundCont; helpers to build the objects a scene holds and to click them.
 /// </summary>
 public abstract class SceneTest {
 	protected static readonly AudioClip Blank = new AudioClip { name = "blank", length = 0.1f };
@@ -23,6 +23,12 @@ public abstract class SceneTest {
 				f.SetValue (null, Blank);
 			}
 		}
+		MapFounded.CheckAnimationGlobal = false;
+		GoogleMobileAdsDemoScript.showaddinter = false;
+		SwipeCharacter.charactertype = 0;
+		SwipeCharacter.characterchange = false;
+		UserStats.changedhappend = UserStats.changedhappend1 = false;
+		InitallizeGame.updatetime = false;
 	}
 
 	/// <summary>A new object in the scene, at a position, under a parent, with a tag.</summary>

@@ -25,6 +25,7 @@ namespace UnityEngine
 		internal static readonly Dictionary<string, Object> assets = new Dictionary<string, Object> ();
 		internal static int pendingLevel = -1;
 		static int frameCount;
+		static double clock;
 
 		/// <summary>Builders of the scenes by index, run when Application.LoadLevel reaches them.</summary>
 		public static readonly Dictionary<int, Action> Scenes = new Dictionary<int, Action> ();
@@ -66,7 +67,8 @@ namespace UnityEngine
 				LoadPendingLevel ();
 			Input.EndFrame ();
 			frameCount++;
-			Time.time += deltaTime;
+			clock += deltaTime;
+			Time.time = (float)clock;
 		}
 
 		/// <summary>Plays frames until the given game time has passed.</summary>
@@ -114,6 +116,7 @@ namespace UnityEngine
 			Input.EndFrame ();
 			pendingLevel = -1;
 			frameCount = 0;
+			clock = 0;
 			Time.time = 0f;
 			Application.loadedLevel = 0;
 		}
