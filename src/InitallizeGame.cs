@@ -36,13 +36,13 @@ using UnityEngine;
 		
 		// Update is called once per frame
 		void Update () {
-		// A click on nothing while the game runs costs time: UserStats takes 5 s off the countdown.
-		if (!AppCount.PauseGame && Input.GetMouseButtonDown (0)) {
-			Camera UiCam = GameObject.FindWithTag ("UiCam").camera;
-			Vector3 point = Input.mousePosition;
-			if (Physics2D.OverlapPoint (MainCam.ScreenToWorldPoint (point)) == null && Physics2D.OverlapPoint (UiCam.ScreenToWorldPoint (point)) == null && !Physics.Raycast (UiCam.ScreenPointToRay (point))) {
-				updatetime = true;
+			// A click on nothing while the game runs costs time: UserStats takes 5 s off the countdown.
+			if (!AppCount.PauseGame && Input.GetMouseButtonDown (0)) {
+				Camera UiCam = GameObject.FindWithTag ("UiCam").camera;
+				Vector3 point = Input.mousePosition;
+				if (Physics2D.OverlapPoint (MainCam.ScreenToWorldPoint (point)) == null && Physics2D.OverlapPoint (UiCam.ScreenToWorldPoint (point)) == null && !Physics.Raycast (UiCam.ScreenPointToRay (point))) {
+					updatetime = true;
+				}
 			}
-		}
 		}
 }

@@ -61,10 +61,6 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component> ();
 		public Transform transform { get; private set; }
 
-		public GameObject () : this ("New Game Object")
-		{
-		}
-
 		public GameObject (string name, params Type[] components)
 		{
 			this.name = name;
@@ -186,7 +182,6 @@ namespace UnityEngine
 		internal bool awoken;
 
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public AudioSource audio { get { return gameObject.audio; } }
 		public Collider collider { get { return gameObject.collider; } }
 		public Collider2D collider2D { get { return gameObject.collider2D; } }

@@ -56,7 +56,6 @@ namespace UnityEngine
 			if (System.Math.Abs (ray.origin.x - c.x) > size.x / 2f || System.Math.Abs (ray.origin.y - c.y) > size.y / 2f)
 				return false;
 			hitInfo.collider = this;
-			hitInfo.point = new Vector3 (ray.origin.x, ray.origin.y, c.z - size.z / 2f);
 			return true;
 		}
 	}
