@@ -55,7 +55,7 @@ namespace UnityEngine
 			foreach (Pending p in invokes.ToArray ())
 				if (Time.time >= p.due - 0.0001f) {
 					invokes.Remove (p);
-					if (!p.owner.gameObject.destroyed)
+					if (p.owner.gameObject.inScene)
 						Call (p.owner, p.method);
 				}
 			foreach (KeyValuePair<Object, float> d in destroys.ToArray ())
@@ -140,7 +140,7 @@ namespace UnityEngine
 
 		internal static void Step (Coroutine c)
 		{
-			if (c.owner.gameObject.destroyed)
+			if (!c.owner.gameObject.inScene)
 				return;
 			try {
 				if (!c.routine.MoveNext ())
@@ -169,18 +169,10 @@ namespace UnityEngine
 				return;
 			}
 			GameObject go = (GameObject)obj;
-			if (go.destroyed)
+			if (!go.inScene)
 				return;
 			go.transform.SetParentLocal (null);
 			TakeOut (go);
-			MarkDestroyed (go);
-		}
-
-		static void MarkDestroyed (GameObject go)
-		{
-			go.destroyed = true;
-			foreach (Transform child in go.transform.children)
-				MarkDestroyed (child.gameObject);
 		}
 
 		static void TakeOut (GameObject go)
@@ -200,8 +192,8 @@ namespace UnityEngine
 			foreach (GameObject go in objects.ToArray ())
 				if (go.transform.parent == null && !go.keptOnLoad)
 					Remove (go);
-			invokes.RemoveAll (p => p.owner.gameObject.destroyed);
-			destroys.RemoveAll (d => d.Key is GameObject ? ((GameObject)d.Key).destroyed : ((Component)d.Key).gameObject.destroyed);
+			invokes.RemoveAll (p => !p.owner.gameObject.inScene);
+			destroys.RemoveAll (d => !(d.Key as GameObject ?? ((Component)d.Key).gameObject).inScene);
 			Application.loadedLevel = level;
 			Action build;
 			if (Scenes.TryGetValue (level, out build))

@@ -57,7 +57,7 @@ namespace UnityEngine
 	{
 		public string tag = "Untagged";
 		public bool activeSelf = true;
-		internal bool keptOnLoad, destroyed, inScene;
+		internal bool keptOnLoad, inScene;
 		internal readonly List<Component> components = new List<Component> ();
 		public Transform transform { get; private set; }
 
