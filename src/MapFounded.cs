@@ -42,8 +42,9 @@ public class MapFounded : MonoBehaviour {
 		}
 		// Set by other code once the found animation is over.
 		if (CheckAnimationGlobal) {
-			this.gameObject.SetActive(false);
+			this.gameObject.SetActive(!CheckAnimation);
 			CheckAnimationGlobal=false;
+			CheckAnimation=false;
 		}
 	}
 }

@@ -148,34 +148,72 @@ public class PlayTests : SceneTest {
 		}
 	}
 
+	// The level play scene as the map loads it: InitallizeGame brings in the level, which holds map
+	// piece "5", and its start dialog; the second piece's found message waits under "mapfounded".
+	static void MapScene () {
+		MakeCamera ("UiCam", 100f);
+		Make ("Hint", 100f, -4f, Make ("BotBar", tag: "BotBar"));
+		Make ("MapCount", 0f, 0f, null, "Untagged", typeof(UILabel), typeof(MapCounter));
+		GameObject message = Make ("MapMessage", 100f, 0f, null, "mapfounded");
+		Make ("1", 100f, 0f, message).SetActive (false);
+		Dialog (Make ("2", 100f, 0f, message), "Next", 100f, 3f).SetActive (false);
+		Make ("DialogPositionSetler", 100f, 1f, Make ("UiRoot", 100f, 0f, null, "UiMainGO"));
+		Make ("Game", components: typeof(InitallizeGame)).GetComponent<InitallizeGame> ().MainCam = MakeCamera ("MainCamera");
+	}
+
+	// Under the parent, the lines "Hi" and "EndHere" and the SkipMapFounded button that runs them.
+	static GameObject Dialog (GameObject parent, string button, float x, float y) {
+		Line ("1", "Hi", parent);
+		Line ("2", "EndHere", parent, false);
+		Make (button, x, y, parent, "Untagged", typeof(Collider2D), typeof(UILabel), typeof(AudioSource), typeof(SkipMapFounded));
+		return parent;
+	}
+
+	// Opens the level from the map and returns its map piece.
+	static GameObject OpenLevel (int level) {
+		AppCount.Level = level;
+		Application.LoadLevel (1);
+		Engine.Run (0.1f);
+		return GameObject.Find ("Forest").transform.GetChild (0).gameObject;
+	}
+
+	// Clicks a dialog's SkipMapFounded button through to "EndHere", then plays a frame more.
+	static void EndDialog (string button) {
+		GameObject skip = GameObject.Find (button);
+		Click (skip, GameObject.FindWithTag ("UiCam").camera);
+		Click (skip, GameObject.FindWithTag ("UiCam").camera);
+		Assert.False (AppCount.PauseGame);
+		Engine.Frame ();
+	}
+
 	[Fact]
 	public void FoundMapPieceCountsShowsItsMessageAndGoesAfterIt () {
-		Camera main = MakeCamera ("MainCamera");
-		AppCount.Level = 2;
+		AppCount.LevelName = "Forest";
+		GameObject level = Make ("Level");
+		Make ("5", 2f, 0f, level, "Untagged", typeof(Collider2D), typeof(AudioSource), typeof(Animation), typeof(MapFounded));
+		Engine.AddAsset ("Prefeb/Scene/Forest", level);
+		Engine.AddAsset ("Prefeb/Dialog/Forest_Start", Dialog (Make ("Dialog"), "Skip", 0f, -3f));
+		Engine.Scenes [1] = MapScene;
 		PlayerPrefs.SetInt ("mapCount", 1);
-		GameObject counter = Make ("MapCount", 0f, 0f, null, "Untagged", typeof(UILabel), typeof(MapCounter));
-		GameObject message = Make ("MapMessage", 0f, 4f, null, "mapfounded");
-		GameObject first = Make ("1", 0f, 4f, message), second = Make ("2", 0f, 4f, message);
-		first.SetActive (false);
-		second.SetActive (false);
-		System.Func<GameObject> piece = () => Make ("5", 2f, 0f, null, "Untagged", typeof(Collider2D), typeof(AudioSource), typeof(Animation), typeof(MapFounded));
-		GameObject found = piece ();
-		Engine.Frame ();
-		Click (found, main);
+		GameObject found = OpenLevel (2);
+		EndDialog ("Skip");
+		Assert.True (found.activeSelf);
+		Click (found, GameObject.FindWithTag ("MainCamera").camera);
 		Engine.Frame ();
 		Assert.Equal (2, PlayerPrefs.GetInt ("mapCount"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("Level_2_MapFound"));
-		Assert.Equal ("2", Text (counter));
-		Assert.True (message.activeSelf && second.activeSelf);
-		Assert.False (first.activeSelf);
+		Assert.Equal ("2", Text (GameObject.Find ("MapCount")));
 		Assert.True (found.animation.IsPlaying ("mapfounded_5"));
-		Assert.True (found.activeSelf);
-		MapFounded.CheckAnimationGlobal = true;
-		Engine.Frame ();
+		Assert.NotNull (GameObject.Find ("Next"));
+		Assert.False (GameObject.FindWithTag ("mapfounded").transform.GetChild (0).gameObject.activeSelf);
+		Assert.True (AppCount.PauseGame);
+		EndDialog ("Next");
 		Assert.False (found.activeSelf);
-		GameObject again = piece ();
-		Engine.Frame ();
-		Assert.False (again.activeSelf);
+		Assert.False (OpenLevel (2).activeSelf);
+		EndDialog ("Skip");
+		GameObject next = OpenLevel (3);
+		EndDialog ("Skip");
+		Assert.True (next.activeSelf);
 	}
 
 	[Fact]

@@ -23,7 +23,7 @@ public abstract class SceneTest {
 				f.SetValue (null, Blank);
 			}
 		}
-		MapFounded.CheckAnimationGlobal = false;
+		MapFounded.CheckAnimation = MapFounded.CheckAnimationGlobal = false;
 		GoogleMobileAdsDemoScript.showaddinter = false;
 		SwipeCharacter.charactertype = 0;
 		SwipeCharacter.characterchange = false;
@@ -58,6 +58,23 @@ public abstract class SceneTest {
 	protected static void ClickAt (Vector3 world, Camera cam) {
 		Engine.Click (cam.WorldToScreenPoint (world));
 		Engine.Frame ();
+	}
+
+	/// <summary>An object with a UILabel showing the text and the other components.</summary>
+	protected static GameObject Label (string name, string text, GameObject parent = null, params System.Type[] more) {
+		GameObject go = Make (name, 0, 0, parent, "Untagged", typeof(UILabel));
+		foreach (System.Type t in more) {
+			go.AddComponent (t);
+		}
+		go.GetComponent<UILabel> ().text = text;
+		return go;
+	}
+
+	/// <summary>A dialog line that types its text in.</summary>
+	protected static GameObject Line (string name, string text, GameObject dialog, bool active = true) {
+		GameObject go = Label (name, text, dialog, typeof(TypewriterEffect));
+		go.SetActive (active);
+		return go;
 	}
 
 	protected static string Text (GameObject go) {

@@ -8,21 +8,6 @@ public class StoryMapTests : SceneTest {
 		}
 	}
 
-	static GameObject Label (string name, string text, GameObject parent = null, params System.Type[] more) {
-		GameObject go = Make (name, 0, 0, parent, "Untagged", typeof(UILabel));
-		foreach (System.Type t in more) {
-			go.AddComponent (t);
-		}
-		go.GetComponent<UILabel> ().text = text;
-		return go;
-	}
-
-	static GameObject Line (string name, string text, GameObject dialog, bool active = true) {
-		GameObject go = Label (name, text, dialog, typeof(TypewriterEffect));
-		go.SetActive (active);
-		return go;
-	}
-
 	static GameObject Hud (int type) {
 		GameObject go = Label ("Hud" + type, "", null, typeof(UserStats));
 		go.GetComponent<UserStats> ().ObjectType = type;

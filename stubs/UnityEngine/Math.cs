@@ -131,7 +131,7 @@ namespace UnityEngine
 			set { seedValue = value; generator = new System.Random (value); }
 		}
 
-		// Both ends included.
+		// From min up to but not including max.
 		public static float Range (float min, float max)
 		{
 			return min + (float)generator.NextDouble () * (max - min);
