@@ -55,9 +55,7 @@ public class MenuTests : SceneTest {
 	}
 
 	static GameObject LevelOneLock () {
-		GameObject button = Make ("1", components: typeof(Collider2D));
-		GameObject lockIcon = Make ("Lock", parent: button, components: new[] { typeof(SpriteRenderer), typeof(CheckLevelStauts) });
-		lockIcon.GetComponent<SpriteRenderer> ().sprite = new Sprite ();
+		GameObject lockIcon = LevelButton ("1", new Sprite ()).gameObject;
 		Engine.Frame ();
 		return lockIcon;
 	}

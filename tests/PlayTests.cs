@@ -157,16 +157,7 @@ public class PlayTests : SceneTest {
 		GameObject message = Make ("MapMessage", 100f, 0f, null, "mapfounded");
 		Make ("1", 100f, 0f, message).SetActive (false);
 		Dialog (Make ("2", 100f, 0f, message), "Next", 100f, 3f).SetActive (false);
-		Make ("DialogPositionSetler", 100f, 1f, Make ("UiRoot", 100f, 0f, null, "UiMainGO"));
-		Make ("Game", components: typeof(InitallizeGame)).GetComponent<InitallizeGame> ().MainCam = MakeCamera ("MainCamera");
-	}
-
-	// Under the parent, the lines "Hi" and "EndHere" and the SkipMapFounded button that runs them.
-	static GameObject Dialog (GameObject parent, string button, float x, float y) {
-		Line ("1", "Hi", parent);
-		Line ("2", "EndHere", parent, false);
-		Make (button, x, y, parent, "Untagged", typeof(Collider2D), typeof(UILabel), typeof(AudioSource), typeof(SkipMapFounded));
-		return parent;
+		LevelRoot (MakeCamera ("MainCamera"));
 	}
 
 	// Opens the level from the map and returns its map piece.
@@ -180,19 +171,18 @@ public class PlayTests : SceneTest {
 	// Clicks a dialog's SkipMapFounded button through to "EndHere", then plays a frame more.
 	static void EndDialog (string button) {
 		GameObject skip = GameObject.Find (button);
-		Click (skip, GameObject.FindWithTag ("UiCam").camera);
-		Click (skip, GameObject.FindWithTag ("UiCam").camera);
+		Camera ui = GameObject.FindWithTag ("UiCam").camera;
+		Click (skip, ui);
+		Click (skip, ui);
 		Assert.False (AppCount.PauseGame);
 		Engine.Frame ();
 	}
 
 	[Fact]
 	public void FoundMapPieceCountsShowsItsMessageAndGoesAfterIt () {
-		AppCount.LevelName = "Forest";
 		GameObject level = Make ("Level");
 		Make ("5", 2f, 0f, level, "Untagged", typeof(Collider2D), typeof(AudioSource), typeof(Animation), typeof(MapFounded));
-		Engine.AddAsset ("Prefeb/Scene/Forest", level);
-		Engine.AddAsset ("Prefeb/Dialog/Forest_Start", Dialog (Make ("Dialog"), "Skip", 0f, -3f));
+		Forest (level, Dialog (Make ("Dialog"), "Skip", 0f, -3f));
 		Engine.Scenes [1] = MapScene;
 		PlayerPrefs.SetInt ("mapCount", 1);
 		GameObject found = OpenLevel (2);
@@ -260,7 +250,7 @@ public class PlayTests : SceneTest {
 		return panel;
 	}
 
-	static string Label (GameObject panel, int child) {
+	static string ChildText (GameObject panel, int child) {
 		return Text (panel.transform.GetChild (child).gameObject);
 	}
 
@@ -273,9 +263,9 @@ public class PlayTests : SceneTest {
 		AppCount.LevelTimeRuning = "04:10";
 		Engine.Frame ();
 		Assert.True (panel.activeSelf && panel.transform.GetChild (4).gameObject.activeSelf);
-		Assert.Equal ("Score : 525", Label (panel, 0));
-		Assert.Equal ("Time : 00 min 50 sec ", Label (panel, 1));
-		Assert.Equal ("Map : Found", Label (panel, 2));
+		Assert.Equal ("Score : 525", ChildText (panel, 0));
+		Assert.Equal ("Time : 00 min 50 sec ", ChildText (panel, 1));
+		Assert.Equal ("Map : Found", ChildText (panel, 2));
 		Assert.Equal (525, PlayerPrefs.GetInt ("Level_1_BestScore"));
 		Assert.Equal (250, PlayerPrefs.GetInt ("Level_1_BestTime"));
 		Assert.False (AppCount.GameOver);
@@ -289,8 +279,8 @@ public class PlayTests : SceneTest {
 		AppCount.TotalScore = 100;
 		AppCount.LevelTimeRuning = "04:00";
 		Engine.Frame ();
-		Assert.Equal ("You Lose Try Again", Label (panel, 3));
-		Assert.Equal ("Map : Missed", Label (panel, 2));
+		Assert.Equal ("You Lose Try Again", ChildText (panel, 3));
+		Assert.Equal ("Map : Missed", ChildText (panel, 2));
 		Assert.False (panel.transform.GetChild (4).gameObject.activeSelf);
 		Assert.Equal (600, PlayerPrefs.GetInt ("Level_1_BestScore"));
 		Assert.Equal (260, PlayerPrefs.GetInt ("Level_1_BestTime"));

@@ -77,6 +77,37 @@ public abstract class SceneTest {
 		return go;
 	}
 
+	/// <summary>A level button of the level map with its lock icon, which shows the sprite until CheckLevelStauts changes it.</summary>
+	protected static CheckLevelStauts LevelButton (string name, Sprite icon) {
+		GameObject button = Make (name, 0, 0, null, "Untagged", typeof(Collider2D));
+		GameObject lockIcon = Make ("Lock", 0, 0, button, "Untagged", typeof(SpriteRenderer), typeof(CheckLevelStauts));
+		lockIcon.GetComponent<SpriteRenderer> ().sprite = icon;
+		return lockIcon.GetComponent<CheckLevelStauts> ();
+	}
+
+	/// <summary>Under the parent, the lines "Hi" and "EndHere" and the SkipMapFounded button that runs them.</summary>
+	protected static GameObject Dialog (GameObject parent, string button, float x, float y) {
+		Line ("1", "Hi", parent);
+		Line ("2", "EndHere", parent, false);
+		Make (button, x, y, parent, "Untagged", typeof(Collider2D), typeof(UILabel), typeof(AudioSource), typeof(SkipMapFounded));
+		return parent;
+	}
+
+	/// <summary>Registers the level and start dialog prefabs of "Forest", the level InitallizeGame is to load.</summary>
+	protected static void Forest (GameObject level, GameObject dialog) {
+		AppCount.LevelName = "Forest";
+		Engine.AddAsset ("Prefeb/Scene/Forest", level);
+		Engine.AddAsset ("Prefeb/Dialog/Forest_Start", dialog);
+	}
+
+	/// <summary>The UI root with the start dialog's place, and InitallizeGame, which loads the level and its dialog there.</summary>
+	protected static GameObject LevelRoot (Camera main) {
+		GameObject root = Make ("UiRoot", 100, 0, null, "UiMainGO");
+		Make ("DialogPositionSetler", 100, 1, root);
+		Make ("Game", components: typeof(InitallizeGame)).GetComponent<InitallizeGame> ().MainCam = main;
+		return root;
+	}
+
 	protected static string Text (GameObject go) {
 		return go.GetComponent<UILabel> ().text;
 	}

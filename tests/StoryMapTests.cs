@@ -24,21 +24,10 @@ public class StoryMapTests : SceneTest {
 
 	// Registers the level and dialog prefabs of "Forest", builds the UI root and plays InitallizeGame's first frame.
 	static GameObject StartLevel (GameObject level, GameObject dialog, Camera main) {
-		AppCount.LevelName = "Forest";
-		Engine.AddAsset ("Prefeb/Scene/Forest", level);
-		Engine.AddAsset ("Prefeb/Dialog/Forest_Start", dialog);
-		GameObject root = Make ("UiRoot", 100, 0, null, "UiMainGO");
-		Make ("DialogPositionSetler", 100, 1, root);
-		Make ("Game", components: typeof(InitallizeGame)).GetComponent<InitallizeGame> ().MainCam = main;
+		Forest (level, dialog);
+		GameObject root = LevelRoot (main);
 		Engine.Frame ();
 		return root;
-	}
-
-	static CheckLevelStauts LevelButton (string name, Sprite icon) {
-		GameObject button = Make (name, 0, 0, null, "Untagged", typeof(Collider2D));
-		GameObject lockIcon = Make ("Lock", 0, 0, button, "Untagged", typeof(SpriteRenderer), typeof(CheckLevelStauts));
-		lockIcon.GetComponent<SpriteRenderer> ().sprite = icon;
-		return lockIcon.GetComponent<CheckLevelStauts> ();
 	}
 
 	[Fact]
@@ -183,11 +172,7 @@ public class StoryMapTests : SceneTest {
 	public void LevelStartLoadsLevelAndDialogAndStaysPausedUntilDialogEnds () {
 		Camera main = MakeCamera ("MainCamera"), ui = MakeCamera ("UiCam", 100);
 		GameObject hint = Make ("Hint", 100, -4, Make ("BotBar", tag: "BotBar"));
-		GameObject dialog = Make ("Dialog");
-		Line ("1", "Hi", dialog);
-		Line ("2", "EndHere", dialog, false);
-		Make ("Skip", 0, -3, dialog, "Untagged", typeof(Collider2D), typeof(UILabel), typeof(AudioSource), typeof(SkipMapFounded));
-		Transform shown = StartLevel (Make ("Level"), dialog, main).transform.GetChild (1);
+		Transform shown = StartLevel (Make ("Level"), Dialog (Make ("Dialog"), "Skip", 0, -3), main).transform.GetChild (1);
 		Assert.Equal (new Vector3 (100, 1, 0), shown.position);
 		Assert.NotNull (GameObject.Find ("Forest"));
 		Assert.True (AppCount.PauseGame);
