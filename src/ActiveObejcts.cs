@@ -28,7 +28,7 @@ public class ActiveObejcts : MonoBehaviour {
         // be unique or this loop never ends.
         for (int x = 0; x < Parentcount; x++)
         {
-            string SetToSet = TotalObjects[(int)Random.Range(0f, TotalObjects.Length)];
+            string SetToSet = TotalObjects[Random.Range(0, TotalObjects.Length)];
             if (AvailStatus(SetToSet) == false)
             {
                 ActiveObjects[x] = SetToSet;

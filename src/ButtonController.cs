@@ -39,9 +39,9 @@ public class ButtonController : MonoBehaviour {
 	}
     IEnumerator ButtonActivity()
     {
-        // The action runs only after a wait as long as the click clip.
-        yield return new WaitForSeconds(audio.clip.length);
+        // The click plays first; the action runs only after a wait as long as the click clip.
         audio.Play();
+        yield return new WaitForSeconds(audio.clip.length);
         if (TypeObject == 1)
         {
             ResetLevelGeneric();

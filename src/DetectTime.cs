@@ -19,7 +19,10 @@ public class DetectTime : MonoBehaviour {
         }
         if (change1)
         {
+            // A new change restarts the 2 s reset, so an older one can't blank it early.
+            StopAllCoroutines();
             StartCoroutine(rest());
+            change1 = false;
         }
     }
     /// <summary>

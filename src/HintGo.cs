@@ -50,19 +50,24 @@ public class HintGo : MonoBehaviour {
 						}
 					}
 				}
-				// An entry whose label matched no scene object stays null, and picking it makes
-				// the next frame throw.
+				// An entry whose label matched no scene object stays null, so the pick moves on
+				// to the next entry that has one.
 				randno=Random.Range(0,ActiveListGOArray.Length);
-				hintfindstart=true;
+				for (int k = 0; k < NumberOfObjects && ActiveListGOArray [randno] == null; k++) {
+					randno = (randno + 1) % NumberOfObjects;
+				}
+				hintfindstart = ActiveListGOArray [randno] != null;
 			}
-			// Spent even when the list is empty, in which case no marker appears.
-			AppCount.hintAvail-=1;
-			if(AppCount.hintAvail==0){
-				Color childcolor=this.gameObject.GetComponent<UI2DSprite>().color;
-				this.gameObject.GetComponent<UI2DSprite>().color=new Color(childcolor.r,childcolor.g,childcolor.b,0.3f);
+			// Spent only when a marker run starts; an empty list leaves the hint and the button.
+			if (hintfindstart) {
+				AppCount.hintAvail-=1;
+				if(AppCount.hintAvail==0){
+					Color childcolor=this.gameObject.GetComponent<UI2DSprite>().color;
+					this.gameObject.GetComponent<UI2DSprite>().color=new Color(childcolor.r,childcolor.g,childcolor.b,0.3f);
+				}
+				UserStats.changedhappend1=true;
+				hintfindstart2 = false;
 			}
-			UserStats.changedhappend1=true;
-			hintfindstart2 = false;
 			
 		}
 		if (hintfindstart) {

@@ -10,9 +10,9 @@ public class Language : MonoBehaviour {
 	void Start () {
 	
 		// Set Toolglod Language Background With Respect to Selected Language
-		if(PlayerPrefs.GetInt("GLC")==0){
+		if(PlayerPrefs.GetInt("GLC")==0 && langint==1){
 			GameObject.FindWithTag("activelang").gameObject.transform.position = gameObject.transform.position;
-		}else if(PlayerPrefs.GetInt("SelectedLanuuage")==0){
+		}else if(PlayerPrefs.GetInt("SelectedLanuuage")==0 && langint==1){
 			GameObject.FindWithTag("activelang").gameObject.transform.position = gameObject.transform.position;
 		}else if(PlayerPrefs.GetInt("SelectedLanuuage")==langint){
 			GameObject.FindWithTag("activelang").gameObject.transform.position = gameObject.transform.position;

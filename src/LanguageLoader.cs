@@ -31,8 +31,9 @@ public class LanguageLoader : MonoBehaviour
     public static string[] Spanish_Dialogs;
     public static string[] Portuguese_Dialogs;
     /// <summary>
-    /// Set in the Inspector. Every array is allocated with this length, and Start writes dialogue
-    /// slots up to 76, so a value below 77 throws IndexOutOfRangeException during Start.
+    /// Set in the Inspector. Every array but UN_KEY_COMMONLANG is allocated with this length, and
+    /// Start writes dialogue slots up to 76, so a value below 77 throws IndexOutOfRangeException
+    /// during Start.
     /// </summary>
     public int IndexSize;
     /// <summary>
@@ -50,7 +51,8 @@ public class LanguageLoader : MonoBehaviour
     {
  
         // The arrays are sized by IndexSize, not by the number of entries filled below. Slots past
-        // the filled range keep their defaults: null strings and 0 codes.
+        // the filled range keep their defaults: null strings and 0 codes. UN_KEY_COMMONLANG alone
+        // holds just the 57 label slots, so the label loops write no empty slot.
         UpdateLanguageComplete = new bool[IndexSize];
  
 
@@ -67,7 +69,7 @@ public class LanguageLoader : MonoBehaviour
         Portuguese_Dialogs = new string[IndexSize];
   
   
-        UN_KEY_COMMONLANG = new int[IndexSize];
+        UN_KEY_COMMONLANG = new int[57];
         
  
         // Most slots map to their own number, for example slot 20 is stored as "LANG20". The slots
@@ -458,8 +460,8 @@ public class LanguageLoader : MonoBehaviour
         UN_KEY[46] = "4_7_1_4";
         UN_KEY[47] = "4_7_1_5";
         UN_KEY[48] = "4_7_1_6";
-        UN_KEY[49] = "4_7_1_6";
-        UN_KEY[50] = "4_7_1_7";
+        UN_KEY[49] = "4_7_1_7";
+        UN_KEY[50] = "4_7_1_8";
         UN_KEY[51] = "4_7_2_1";
         UN_KEY[52] = "4_8_1_1";
         UN_KEY[53] = "4_8_1_2";
@@ -570,8 +572,7 @@ public class LanguageLoader : MonoBehaviour
 
         
 
-              // Spanish dialogue, indexed in step with UN_KEY. Any slot not assigned here stays
-              // null.
+              // Spanish dialogue, indexed in step with UN_KEY.
               Spanish_Dialogs[0] = "Isabelle… ¿Dónde estás? ";
               Spanish_Dialogs[1] = "Y a han pasado cuatro meses, parecería que nadie sabe dónde estás *suspiro*, pero no me puedo dar por vencido, no puedo perderte. ";
               Spanish_Dialogs[2] = "La reliquia de tu familia me ha conducido hasta el Castillo Manor, espero encontrar algo allí. ";
@@ -628,6 +629,7 @@ public class LanguageLoader : MonoBehaviour
               Spanish_Dialogs[53] = "Isabelle, ¿eres tú realmente? ";
               Spanish_Dialogs[54] = "ick es una trampa, vete antes de que sea demasiado tarde, deja de presionar y vete, eso es lo que él quiere. ";
               Spanish_Dialogs[55] = "Isabelle, no me voy a ir sin ti.  Dime quién es él, y qué es lo que quiere. ";
+              Spanish_Dialogs[56] = "Nick mi amor, te lo suplico, por favor vete *sollozos*, por favor. ";
               Spanish_Dialogs[57] = "Quien quiera que seas o lo que sea que seas, estoy harto de tus trucos, muéstrate. ";
               Spanish_Dialogs[58] = "Deja de esconderte como un cobarde y enfréntame. ";
               Spanish_Dialogs[59] = "Todo a su debido tiempo Nicholas.  Por ahora, sería mejor si nos sigues buscando. ";
@@ -783,9 +785,8 @@ public class LanguageLoader : MonoBehaviour
                     for (int i = 0; i < UN_KEY_COMMONLANG.Length; i++)
                     {
 
-                        // Example: slot 2 writes "Feedback" to "LANG2". The loop covers the whole
-                        // IndexSize length. Slots past 56 have map value 0, so they also target
-                        // "LANG0", and the last such slot's text is what remains there.
+                        // Example: slot 2 writes "Feedback" to "LANG2". The loop covers the 57 label
+                        // slots that UN_KEY_COMMONLANG holds.
                         PlayerPrefs.SetString("LANG" + UN_KEY_COMMONLANG[i].ToString(), USA[i]);
                  
                     UpdateLanguageComplete[i] = true;

@@ -17,7 +17,7 @@ public class MapFounded : MonoBehaviour {
 	}
 	
 	void Update () {
-		if (!AppCount.PauseGame && Utility.isClicked_2D_CustomCamera (this.collider2D, CameraToGet)) {
+		if (!AppCount.PauseGame && !CheckAnimation && Utility.isClicked_2D_CustomCamera (this.collider2D, CameraToGet)) {
 			this.audio.Play();
 			int MapCount = PlayerPrefs.GetInt ("mapCount");
 			MapCount++;

@@ -76,6 +76,9 @@ public class ZoomInOut : MonoBehaviour {
                 camera.orthographicSize += deltaMagnitudeDiff * orthoZoomSpeed;
                 // Keep the orthographic size within the zoom limits.
                 camera.orthographicSize = Mathf.Clamp(camera.orthographicSize, 2.2f, 3.6f);
+                // A larger view may now reach past the background, so the position is clamped again.
+                camerabound = camera.orthographicSize * Screen.width / Screen.height;
+                transform.position = new Vector3(Mathf.Clamp(transform.position.x, -(bg_image_bound - (camerabound)), bg_image_bound - (camerabound)), Mathf.Clamp(transform.position.y, -(bg_image_y_bound - Camera.main.orthographicSize), bg_image_y_bound - Camera.main.orthographicSize), -10f);
             }
         }
         

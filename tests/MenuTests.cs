@@ -143,16 +143,32 @@ public class MenuTests : SceneTest {
 		Engine.Frame ();
 		Assert.Equal ("Feedback", PlayerPrefs.GetString ("LANG2"));
 		Assert.Equal ("Options", PlayerPrefs.GetString ("LANG3"));
+		Assert.Equal ("Play", PlayerPrefs.GetString ("LANG0"));
 		Assert.Equal ("Isabelle's… Where are you?", PlayerPrefs.GetString ("Dialog2_1"));
 		Assert.Equal ("1", PlayerPrefs.GetString ("Dialogterm4_2_1_1"));
+		for (int i = 6; i <= 8; i++) {
+			Assert.Equal (LanguageLoader.USA_Dialogs [42 + i], PlayerPrefs.GetString ("Dialog4_7_1_" + i));
+		}
 		Assert.Equal (new Vector3 (100f, 3f, 0f), marker.transform.position);
 
 		Click (es.gameObject, cam);
 		Engine.Frame ();
 		Assert.Equal ("Opciones", PlayerPrefs.GetString ("LANG3"));
+		Assert.Equal ("Jugar", PlayerPrefs.GetString ("LANG0"));
+		Assert.NotEqual ("", PlayerPrefs.GetString ("Dialog4_8_1_5"));
 		Assert.Equal ("Isabelle… ¿Dónde estás? ", PlayerPrefs.GetString ("Dialog2_1"));
 		Assert.Equal (2, PlayerPrefs.GetInt ("SelectedLanuuage"));
 		Assert.Equal (es.transform.position, marker.transform.position);
+	}
+
+	[Fact]
+	public void FirstLaunchMarksEnglishOnly () {
+		GameObject marker = Make ("Marker", 100f, 3f, tag: "activelang");
+		Language en = Of<Language> (Make ("English", 104f, 0f, components: typeof(Language)));
+		Of<Language> (Make ("Spanish", 102f, 0f, components: typeof(Language))).langint = 2;
+		en.langint = 1;
+		Engine.Frame ();
+		Assert.Equal (en.transform.position, marker.transform.position);
 	}
 
 	[Fact]

@@ -99,12 +99,19 @@ public class PlayTests : SceneTest {
 		Assert.True (AppCount.GameOver && AppCount.GamePass);
 	}
 
+	Camera ui;
+
+	GameObject Hint () {
+		ui = MakeCamera ("UiCam", 100f);
+		GameObject hint = Make ("Hint", 100f, 4f, null, "botbutton", typeof(Collider2D), typeof(AudioSource), typeof(UI2DSprite), typeof(HintGo));
+		hint.GetComponent<HintGo> ().FindHint = Make ("FindHint", 0f, -1f);
+		return hint;
+	}
+
 	[Fact]
 	public void HintSpendsOneAndMarksAListedItemUnlessNoneLeftOrPaused () {
 		Level (11);
-		Camera ui = MakeCamera ("UiCam", 100f);
-		GameObject hint = Make ("Hint", 100f, 4f, null, "botbutton", typeof(Collider2D), typeof(AudioSource), typeof(UI2DSprite), typeof(HintGo));
-		hint.GetComponent<HintGo> ().FindHint = Make ("FindHint", 0f, -1f);
+		GameObject hint = Hint ();
 		AppCount.hintAvail = 1;
 		Engine.Frame ();
 		Click (hint, ui);
@@ -119,6 +126,24 @@ public class PlayTests : SceneTest {
 		AppCount.PauseGame = true;
 		Click (hint, ui);
 		Assert.Equal (1, AppCount.hintAvail);
+	}
+
+	[Fact]
+	public void HintPassesOverListedNamesWithNoItemAndFreesTheButton () {
+		Level (10);
+		foreach (GameObject item in items.Skip (1)) {
+			item.name = item.name.Replace ("_", " ");
+		}
+		GameObject hint = Hint ();
+		AppCount.hintAvail = 2;
+		Random.seed = 2;
+		Engine.Frame ();
+		Click (hint, ui);
+		Engine.Run (1.9f);
+		Vector3 spot = items [0].transform.GetChild (0).position;
+		Assert.Equal (new Vector3 (spot.x, spot.y - 0.2f, spot.z), GameObject.Find ("itemfind(Clone)").transform.position);
+		Click (hint, ui);
+		Assert.Equal (0, AppCount.hintAvail);
 	}
 
 	[Fact]
@@ -204,6 +229,9 @@ public class PlayTests : SceneTest {
 		GameObject next = OpenLevel (3);
 		EndDialog ("Skip");
 		Assert.True (next.activeSelf);
+		Click (next, GameObject.FindWithTag ("MainCamera").camera);
+		Click (next, GameObject.FindWithTag ("MainCamera").camera);
+		Assert.Equal (3, PlayerPrefs.GetInt ("mapCount"));
 	}
 
 	[Fact]

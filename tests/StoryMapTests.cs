@@ -272,5 +272,12 @@ public class StoryMapTests : SceneTest {
 		Engine.Run (0.5f);
 		Assert.Equal (" ", minus.text);
 		Assert.Equal ("00:54", Text (clock));
+		ClickAt (nothing, main);
+		Engine.Run (1f);
+		ClickAt (nothing, main);
+		Engine.Run (1.5f);
+		Assert.Equal ("- 10", minus.text);
+		Engine.Run (0.6f);
+		Assert.Equal (" ", minus.text);
 	}
 }

@@ -283,6 +283,11 @@ namespace UnityEngine
 			return c;
 		}
 
+		public void StopAllCoroutines ()
+		{
+			Engine.coroutines.RemoveAll (c => c.owner == this);
+		}
+
 		public void Invoke (string methodName, float time)
 		{
 			Engine.invokes.Add (new Engine.Pending { owner = this, method = methodName, due = Time.time + time });
