@@ -33,6 +33,5 @@ public class DetectTime : MonoBehaviour {
         yield return new WaitForSeconds(2);
         gameObject.GetComponent<TextMesh>().text = " ";
         detect_time = 0;
-        change1 = false;
     }
 }
