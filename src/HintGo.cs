@@ -7,11 +7,7 @@ public class HintGo : MonoBehaviour {
 	private Camera CameraToGet;
 	public static GameObject[] ActiveListGOArray;
 	public string[] ListedObjectNames;
-	/// <summary>
-	/// hintfindstart2 gates new taps, hintfindstart spawns the marker, hintfindstart1 moves it, and
-	/// hintfindstart3 re-enables taps.
-	/// </summary>
-	bool hintfindstart,hintfindstart1,hintfindstart2,hintfindstart3;
+	bool spawnmarker,movemarker,hintready,markerarrived;
 	int randno;
 	public GameObject FindHint;
 	GameObject objectfindani;
@@ -21,12 +17,12 @@ public class HintGo : MonoBehaviour {
 		CameraToGet = GameObject.FindWithTag ("UiCam").camera;
 		this.audio.volume = SoundCont.MusicVolume;
 		this.audio.clip=SoundCont.ClickSoundGlobal;
-		hintfindstart2 = true;
+		hintready = true;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		if (hintfindstart2 && !AppCount.PauseGame && Utility.isClicked_2D_CustomCamera (this.collider2D, CameraToGet) && AppCount.hintAvail > 0) {
+		if (hintready && !AppCount.PauseGame && Utility.isClicked_2D_CustomCamera (this.collider2D, CameraToGet) && AppCount.hintAvail > 0) {
 			GameObject Camera = GameObject.FindWithTag ("MainCamera");
 			// Resets zoom and pan so the marker's target is on screen.
 			Camera.camera.GetComponent<Camera> ().orthographicSize = 3.6f;
@@ -56,21 +52,21 @@ public class HintGo : MonoBehaviour {
 				for (int k = 0; k < NumberOfObjects && ActiveListGOArray [randno] == null; k++) {
 					randno = (randno + 1) % NumberOfObjects;
 				}
-				hintfindstart = ActiveListGOArray [randno] != null;
+				spawnmarker = ActiveListGOArray [randno] != null;
 			}
 			// Spent only when a marker run starts; an empty list leaves the hint and the button.
-			if (hintfindstart) {
+			if (spawnmarker) {
 				AppCount.hintAvail-=1;
 				if(AppCount.hintAvail==0){
 					Color childcolor=this.gameObject.GetComponent<UI2DSprite>().color;
 					this.gameObject.GetComponent<UI2DSprite>().color=new Color(childcolor.r,childcolor.g,childcolor.b,0.3f);
 				}
 				UserStats.changedhappend1=true;
-				hintfindstart2 = false;
+				hintready = false;
 			}
 			
 		}
-		if (hintfindstart) {
+		if (spawnmarker) {
 			print("print the object name which is not loading properly <> "+ActiveListGOArray[randno].gameObject.name);
 			int ChildCount=ActiveListGOArray[randno].gameObject.transform.childCount;
 			objectfindani = (GameObject)Instantiate(Resources.Load("Prefeb/itemfind"), FindHint.transform.position, this.gameObject.transform.rotation);
@@ -81,22 +77,22 @@ public class HintGo : MonoBehaviour {
 				// child.
 				t_pos =  new Vector3(ObjectPos.x,ObjectPos.y-0.2f,ObjectPos.z);
 			}
-			hintfindstart1=true;
-			hintfindstart=false;
+			movemarker=true;
+			spawnmarker=false;
 		}
-		if (hintfindstart1) {
+		if (movemarker) {
 			objectfindani.transform.position = Vector3.MoveTowards (objectfindani.transform.position, t_pos, 0.1f);
 			// Needs an exact arrival; MoveTowards does land on the target once within the 0.1
 			// step.
 			if(Vector3.Distance(objectfindani.transform.position,t_pos)<=0f){
-					hintfindstart1=false;
+					movemarker=false;
 				Destroy(objectfindani,1.5f);
-				hintfindstart3=true;
+				markerarrived=true;
 			}
 		}
-		if (hintfindstart3) {
-			hintfindstart2=true;
-			hintfindstart3=false;
+		if (markerarrived) {
+			hintready=true;
+			markerarrived=false;
 			
 		}
 	}
