@@ -61,7 +61,7 @@ public class HintGo : MonoBehaviour {
 					Color childcolor=this.gameObject.GetComponent<UI2DSprite>().color;
 					this.gameObject.GetComponent<UI2DSprite>().color=new Color(childcolor.r,childcolor.g,childcolor.b,0.3f);
 				}
-				UserStats.changedhappend1=true;
+				UserStats.hintchanged=true;
 				hintready = false;
 			}
 			

@@ -107,7 +107,7 @@ public class TouchObject : MonoBehaviour {
 						ScoreHL.audio.Play();
 						loadscoreadded=false;
 				}
-				UserStats.changedhappend=true;
+				UserStats.scorechanged=true;
 				Destroy (this.gameObject, 0.5f);
 				Destroy (ScoreHL, 0.5f);
 				

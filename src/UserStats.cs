@@ -3,8 +3,8 @@ using UnityEngine;
 /// A HUD label whose role is set by ObjectType: 1 score, 2 countdown, 3 level name, 4 hints left.
 /// </summary>
 public class UserStats : MonoBehaviour {
-	public static bool changedhappend;
-	public static bool changedhappend1;
+	public static bool scorechanged;
+	public static bool hintchanged;
 	public int ObjectType;
 	float detecttime;
 	float time;int minutes,fraction,seconds;
@@ -27,11 +27,11 @@ public class UserStats : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(ObjectType==1){
-			if(changedhappend){
+			if(scorechanged){
 				this.gameObject.GetComponent<UILabel>().text=AppCount.TotalScore.ToString();
 			}
 			// Cleared each frame, so only one ObjectType 1 label picks up a change.
-			changedhappend=false;
+			scorechanged=false;
 		}
 		if(!AppCount.PauseGame){
 		     if (ObjectType == 2) {
@@ -62,10 +62,10 @@ public class UserStats : MonoBehaviour {
 								AppCount.GameOver = true;
 						}
 				} if (ObjectType == 4) {
-						if (changedhappend1) {
+						if (hintchanged) {
 								this.gameObject.GetComponent<UILabel> ().text = AppCount.hintAvail.ToString ();
 				
-								changedhappend1 = false;
+								hintchanged = false;
 						}
 				}
 		}	

@@ -27,7 +27,7 @@ public abstract class SceneTest {
 		GoogleMobileAdsDemoScript.showaddinter = false;
 		SwipeCharacter.charactertype = 0;
 		SwipeCharacter.characterchange = false;
-		UserStats.changedhappend = UserStats.changedhappend1 = false;
+		UserStats.scorechanged = UserStats.hintchanged = false;
 		InitallizeGame.updatetime = false;
 	}
 

@@ -221,10 +221,10 @@ public class StoryMapTests : SceneTest {
 		Engine.Frame ();
 		Assert.Equal (new[] { "", "01:01", "Forest", "3" }, System.Array.ConvertAll (hud, Text));
 		AppCount.hintAvail = 2;
-		UserStats.changedhappend = true;
+		UserStats.scorechanged = true;
 		Engine.Run (2);
 		Assert.Equal (new[] { "40", "00:59", "Forest", "3" }, System.Array.ConvertAll (hud, Text));
-		UserStats.changedhappend1 = true;
+		UserStats.hintchanged = true;
 		Engine.Frame ();
 		Assert.Equal ("2", Text (hud [3]));
 		Engine.Run (60);
