@@ -18,17 +18,15 @@ public class GameFinalize : MonoBehaviour {
 		if (AppCount.GameOver) {
 			// LevelTimeRuning holds the countdown display "mm:ss", so this is the time left on the
 			// clock, not the time used.
-			int LevelTimeRuning = TimeConvertedIntoSecFromString (AppCount.LevelTimeRuning.ToString ());
-			// Total minus remaining display; for a 300 s level ending at "04:10" (250), this gives
-			// 50.
-			int TimeRemaining = (int)AppCount.TotalObjectToFindTime - LevelTimeRuning;
+			int SecondsLeft = TimeConvertedIntoSecFromString (AppCount.LevelTimeRuning.ToString ());
+			// For a 300 s level ending at "04:10" (250 s left), 50 s were taken.
+			int TimeTaken = (int)AppCount.TotalObjectToFindTime - SecondsLeft;
 				if(AppCount.TotalScore>PlayerPrefs.GetInt("Level_"+AppCount.Level.ToString()+"_BestScore")){
 				PlayerPrefs.SetInt("Level_"+AppCount.Level.ToString()+"_BestScore",AppCount.TotalScore);
 				}
-				// Stores the larger value, so a higher parsed clock reading counts as the better
-				// best time.
-				if(LevelTimeRuning>PlayerPrefs.GetInt("Level_"+AppCount.Level.ToString()+"_BestTime")){
-				PlayerPrefs.SetInt("Level_"+AppCount.Level.ToString()+"_BestTime",LevelTimeRuning);
+				// More seconds left is the better best time.
+				if(SecondsLeft>PlayerPrefs.GetInt("Level_"+AppCount.Level.ToString()+"_BestTime")){
+				PlayerPrefs.SetInt("Level_"+AppCount.Level.ToString()+"_BestTime",SecondsLeft);
 			}
 				if (AppCount.GamePass) {
 						GameOver.SetActive (true);
@@ -38,7 +36,7 @@ public class GameFinalize : MonoBehaviour {
 										GameOver.transform.GetChild (i).gameObject.GetComponent<UILabel> ().text = PlayerPrefs.GetString ("LANG35") + " : " + AppCount.TotalScore.ToString ();
 								}
 								if (GameOver.transform.GetChild (i).gameObject.name == "Time") {
-										GameOver.transform.GetChild (i).gameObject.GetComponent<UILabel> ().text = PlayerPrefs.GetString ("LANG36") + " : " + GameFinalize.TimeFormateConverterFromInt (TimeRemaining);
+										GameOver.transform.GetChild (i).gameObject.GetComponent<UILabel> ().text = PlayerPrefs.GetString ("LANG36") + " : " + GameFinalize.TimeFormateConverterFromInt (TimeTaken);
 								}
 								if (GameOver.transform.GetChild (i).gameObject.name == "MapCollected") {
 										if (PlayerPrefs.GetInt ("Level_" + AppCount.Level.ToString () + "_MapFound") == 1) {
@@ -60,7 +58,7 @@ public class GameFinalize : MonoBehaviour {
 										GameOver.transform.GetChild (i).gameObject.GetComponent<UILabel> ().text = PlayerPrefs.GetString ("LANG35") + " : " + AppCount.TotalScore.ToString (); 
 								}
 								if (GameOver.transform.GetChild (i).gameObject.name == "Time") {
-										GameOver.transform.GetChild (i).gameObject.GetComponent<UILabel> ().text = PlayerPrefs.GetString ("LANG36") + " : " + GameFinalize.TimeFormateConverterFromInt (TimeRemaining);
+										GameOver.transform.GetChild (i).gameObject.GetComponent<UILabel> ().text = PlayerPrefs.GetString ("LANG36") + " : " + GameFinalize.TimeFormateConverterFromInt (TimeTaken);
 								}
 								if (GameOver.transform.GetChild (i).gameObject.name == "MapCollected") {
 										if (PlayerPrefs.GetInt ("Level_" + AppCount.Level.ToString () + "_MapFound") == 1) {
