@@ -14,10 +14,10 @@ public class CheckLevelStauts : MonoBehaviour {
 	
 		ParentGet = transform.parent.gameObject;
 		
-		int lockaudiotoaccess = PlayerPrefs.GetInt("GLC");
+		int launchcount = PlayerPrefs.GetInt("GLC");
 		
 		print("is Level Unlocked  <> "+PlayerPrefs.GetInt("Level_"+ParentGet.name+"_Unclocked").ToString());
-		if(lockaudiotoaccess>0){
+		if(launchcount>0){
 			if(ParentGet.name=="1"){
 				ForceUnclocked = 1;
 			}
@@ -48,9 +48,9 @@ public class CheckLevelStauts : MonoBehaviour {
 		{
 			ParentGet = transform.parent.gameObject;
 			
-			int lockaudiotoaccess = PlayerPrefs.GetInt("GLC");
+			int launchcount = PlayerPrefs.GetInt("GLC");
 			
-			if(lockaudiotoaccess>0){
+			if(launchcount>0){
 				if(ParentGet.name=="1"){
 					ForceUnclocked = 1;
 				}
