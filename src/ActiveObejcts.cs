@@ -10,9 +10,9 @@ public class ActiveObejcts : MonoBehaviour {
 	public static string[] ObjectOnListGlobal;
     // Use this for initialization
     void Start () {
-        int Parentcount = gameObject.transform.childCount;
-        TotalObjects = new string[Parentcount];
-        for (int g = 0; g < Parentcount; g++)
+        int Childcount = gameObject.transform.childCount;
+        TotalObjects = new string[Childcount];
+        for (int g = 0; g < Childcount; g++)
         {
             // Every child gets 10 points and a silent AudioSource for later sounds.
             gameObject.transform.GetChild(g).gameObject.GetComponent<TouchObject>().ActiveInScroller = 1;
@@ -21,19 +21,18 @@ public class ActiveObejcts : MonoBehaviour {
             gameObject.transform.GetChild(g).gameObject.GetComponent<AudioSource>().playOnAwake = false;
             TotalObjects[g] = gameObject.transform.GetChild(g).gameObject.name;
         }
-        ActiveObjects = new string[Parentcount];
-		ObjectOnListGlobal = new string[Parentcount];
-        int Childcount = gameObject.transform.childCount;
+        ActiveObjects = new string[Childcount];
+		ObjectOnListGlobal = new string[Childcount];
         // Draws random names and retries with x-- until an unused one comes up. Child names must
         // be unique or this loop never ends.
-        for (int x = 0; x < Parentcount; x++)
+        for (int x = 0; x < Childcount; x++)
         {
-            string SetToSet = TotalObjects[Random.Range(0, TotalObjects.Length)];
-            if (AvailStatus(SetToSet) == false)
+            string PickedName = TotalObjects[Random.Range(0, TotalObjects.Length)];
+            if (IsListed(PickedName) == false)
             {
-                ActiveObjects[x] = SetToSet;
-				ObjectOnListGlobal[x] = SetToSet;
-                ActiveObjectToPlay(SetToSet);
+                ActiveObjects[x] = PickedName;
+				ObjectOnListGlobal[x] = PickedName;
+                ActiveObjectToPlay(PickedName);
             }
             else
             {
@@ -57,12 +56,12 @@ public class ActiveObejcts : MonoBehaviour {
             }
         }
     }
-    bool AvailStatus(string passstring)
+    bool IsListed(string objectname)
     {
         bool setValue = false;
         for (int x = 0; x < ActiveObjects.Length; x++)
         {
-            if (ActiveObjects[x] == passstring)
+            if (ActiveObjects[x] == objectname)
             {
                 setValue = true;
             }
