@@ -16,11 +16,11 @@ public class SkipDialog : MonoBehaviour {
 	
 	private Camera Cam;
 	
-	private GameObject GO;
+	private GameObject LineObject;
 	
 	private bool checklast;
 	
-	private Color GetColor;
+	private Color LineColor;
 	// Use this for initialization
 	void Start () {
 	
@@ -62,9 +62,9 @@ public class SkipDialog : MonoBehaviour {
 					if(BarObject.transform.GetChild(i).gameObject.name == counter.ToString()){
 						gameObject.GetComponent<UILabel>().text = PlayerPrefs.GetString("LANG24");
 						BarObject.transform.GetChild(i-1).gameObject.SetActive(false);
-						GetColor = BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color;
-						BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color = new Color(GetColor.r, GetColor.g, GetColor.b, 0);
-						GO = BarObject.transform.GetChild(i).gameObject;
+						LineColor = BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color;
+						BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color = new Color(LineColor.r, LineColor.g, LineColor.b, 0);
+						LineObject = BarObject.transform.GetChild(i).gameObject;
 						Invoke("loadnextline",0.3f);
 						BarObject.transform.GetChild(i).gameObject.SetActive(true);
 						if(BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().text=="EndHere"){
@@ -100,6 +100,6 @@ public class SkipDialog : MonoBehaviour {
 	}
 	
 	void loadnextline(){
-		GO.GetComponent<UILabel>().color = new Color(GetColor.r, GetColor.g, GetColor.b, 1);
+		LineObject.GetComponent<UILabel>().color = new Color(LineColor.r, LineColor.g, LineColor.b, 1);
 	}
 }

@@ -16,9 +16,9 @@ public class SkipMapFounded : MonoBehaviour {
     int countset;
     int CounterChangeAction = 0;
     Camera Cam;
-    GameObject GO;
+    GameObject LineObject;
     bool checklast;
-    Color GetColor;
+    Color LineColor;
     // Use this for initialization
     void Start () {
         Cam = GameObject.FindWithTag("UiCam").camera;
@@ -69,11 +69,11 @@ public class SkipMapFounded : MonoBehaviour {
                     gameObject.GetComponent<UILabel>().text = PlayerPrefs.GetString("LANG24");
                     BarObject.transform.GetChild(i - 1).gameObject.SetActive(false);
                     BarObject.transform.GetChild(i).gameObject.SetActive(true);
-                    GetColor = BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color;
+                    LineColor = BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color;
                     // The line is shown fully transparent. loadnextline restores alpha 1 after 0.3
                     // s.
-                    BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color = new Color(GetColor.r, GetColor.g, GetColor.b, 0);
-                    GO = BarObject.transform.GetChild(i).gameObject;
+                    BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color = new Color(LineColor.r, LineColor.g, LineColor.b, 0);
+                    LineObject = BarObject.transform.GetChild(i).gameObject;
                     Invoke("loadnextline", .3f);
                     BarObject.transform.GetChild(i).gameObject.SetActive(true);
                             // A label reading "EndHere" marks the end. It is blanked, this button
@@ -109,7 +109,7 @@ public class SkipMapFounded : MonoBehaviour {
         
 	}
     void loadnextline() {
-        GO.GetComponent<UILabel>().color = new Color(GetColor.r, GetColor.g, GetColor.b, 1);
+        LineObject.GetComponent<UILabel>().color = new Color(LineColor.r, LineColor.g, LineColor.b, 1);
     }
 
     IEnumerator loadnextlevel() {
