@@ -37,9 +37,9 @@ public class LoadGame : MonoBehaviour {
 		returnval = (TotalObjects*dificulty)/div;
 		return returnval;
 	}
-	IEnumerator playgame(int type)
+	IEnumerator playgame(int level)
 	{
 		yield return new WaitForSeconds(audio.clip.length);
-		Application.LoadLevel(type);
+		Application.LoadLevel(level);
 	}
 }

@@ -186,18 +186,18 @@ public class MainMenu : MonoBehaviour {
     /// <summary>
     /// Waits one click clip length so the sound is heard before the object is hidden.
     /// </summary>
-    IEnumerator closebox(GameObject a)
+    IEnumerator closebox(GameObject box)
     {
         yield return new WaitForSeconds(audio.clip.length);
-        a.SetActive(false);
+        box.SetActive(false);
     }
     /// <summary>
     /// Waits one click clip length so the sound plays out before the scene changes.
     /// </summary>
-    IEnumerator playgame(int a)
+    IEnumerator playgame(int level)
     {
         yield return new WaitForSeconds(audio.clip.length);
-        Application.LoadLevel(a);
+        Application.LoadLevel(level);
     }
    
 }
