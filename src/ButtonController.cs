@@ -75,7 +75,7 @@ public class ButtonController : MonoBehaviour {
             gameObject.transform.parent.gameObject.SetActive(false);
             // Re-enables the bottom buttons. "Hint" uses a 2D collider and the others use 3D ones.
             GameObject[] bots = GameObject.FindGameObjectsWithTag("botbutton");
-            for (int i = 0; i < (bots.Length); i++)
+            for (int i = 0; i < bots.Length; i++)
             {
                 if (bots[i].gameObject.name == "Hint")
                 {

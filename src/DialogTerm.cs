@@ -28,7 +28,7 @@ public class DialogTerm : MonoBehaviour {
 						// Keyed on the next scene index and the last played level, so the success
 						// screen must load right after the game scene.
 						CSV_ID = (Application.loadedLevel + 1).ToString () + "_" + PlayerPrefs.GetInt ("Lastplayedlevel").ToString () + "_2_" + gameObject.name;
-						print ("CSV_ID vlaues are here <> " + CSV_ID.ToString ());
+						print ("CSV_ID vlaues are here <> " + CSV_ID);
 						gameObject.GetComponent<UILabel> ().text = (PlayerPrefs.GetString ("Dialog" + CSV_ID));
 						SwipeCharacter.charactertype = int.Parse (PlayerPrefs.GetString ("Dialogterm" + CSV_ID));
 						SwipeCharacter.characterchange = true;

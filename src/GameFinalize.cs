@@ -18,7 +18,7 @@ public class GameFinalize : MonoBehaviour {
 		if (AppCount.GameOver) {
 			// LevelTimeRuning holds the countdown display "mm:ss", so this is the time left on the
 			// clock, not the time used.
-			int SecondsLeft = TimeConvertedIntoSecFromString (AppCount.LevelTimeRuning.ToString ());
+			int SecondsLeft = TimeConvertedIntoSecFromString (AppCount.LevelTimeRuning);
 			// For a 300 s level ending at "04:10" (250 s left), 50 s were taken.
 			int TimeTaken = (int)AppCount.TotalObjectToFindTime - SecondsLeft;
 				if(AppCount.TotalScore>PlayerPrefs.GetInt("Level_"+AppCount.Level.ToString()+"_BestScore")){
@@ -83,13 +83,11 @@ public class GameFinalize : MonoBehaviour {
 	public static string TimeFormateConverterFromInt (int TimeInSec)
 		{
 				string TimeConvertedFormate = string.Empty;
-				float TimeInSecF = (float)TimeInSec;
 				// A negative input gives negative parts such as "-01", which the split still
 				// handles.
-				int minutes = (int)TimeInSecF / 60;
-				int seconds = (int)TimeInSecF % 60;
-				string hm = string.Format ("{0:00}:{1:00}", minutes, seconds);
-				string HoursAndMints = hm;
+				int minutes = TimeInSec / 60;
+				int seconds = TimeInSec % 60;
+				string HoursAndMints = string.Format ("{0:00}:{1:00}", minutes, seconds);
 				string delimStr = ":";
 				string[] delimiter = new string[] { delimStr };
 				string[] split = HoursAndMints.Split (delimiter, System.StringSplitOptions.RemoveEmptyEntries);

@@ -23,10 +23,10 @@ public class HintGo : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (hintready && !AppCount.PauseGame && Utility.isClicked_2D_CustomCamera (this.collider2D, CameraToGet) && AppCount.hintAvail > 0) {
-			GameObject Camera = GameObject.FindWithTag ("MainCamera");
+			GameObject MainCamera = GameObject.FindWithTag ("MainCamera");
 			// Resets zoom and pan so the marker's target is on screen.
-			Camera.camera.GetComponent<Camera> ().orthographicSize = 3.6f;
-			Camera.transform.position = new Vector3 (0f,0f, -10f);
+			MainCamera.camera.orthographicSize = 3.6f;
+			MainCamera.transform.position = new Vector3 (0f,0f, -10f);
 			this.audio.Play();
 			print ("Working With Camera");
 			GameObject ActiveObjectList = GameObject.Find ("ActiveList");

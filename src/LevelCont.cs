@@ -73,9 +73,8 @@ public class LevelCont : MonoBehaviour {
 	public static string TimeFormateConverterFromInt(int TimeInSec){
 		string FormatedTime = string.Empty;
 		
-		float timetoconvert = TimeInSec;
-		int minutes	= (int)timetoconvert / 60;
-		int seconds	= (int)timetoconvert % 60;
+		int minutes	= TimeInSec / 60;
+		int seconds	= TimeInSec % 60;
 		
 		string TimeConverted= string.Format("{0:00}:{1:00}",   minutes,   seconds);
 		

@@ -33,9 +33,6 @@ public class TouchObject : MonoBehaviour {
 			if (!AppCount.PauseGame && clickobject && Utility.isClicked_2D_CustomCamera (this.collider2D, CameraToGet) && ActiveInGame == 1 && ActiveInScroller == 1) {
 				this.audio.Play();
 				xcountercheck=0;
-				Vector3 t ;
-				
-				 t = new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z);
 				GameObject ActiveObjectList = GameObject.Find ("ActiveList");
 				int TotalumberOfObjectin = ActiveObjectList.transform.childCount;
 				for (int i = 0; i < TotalumberOfObjectin; i++) {
@@ -64,7 +61,6 @@ public class TouchObject : MonoBehaviour {
 					XCounter.update=true;
 				}
 				this.transform.parent = null;
-				this.transform.parent = null;
 				this.gameObject.collider2D.enabled = false;
 				ItemLeft.CheckUpdated = true;
 
@@ -80,14 +76,14 @@ public class TouchObject : MonoBehaviour {
 			// The fixed world point where items fly to the score.
 			Vector3 toVector=new Vector3(-4.38f,3.43f,0);
 			if(finddistance){
-					this.gameObject.GetComponent<UnityEngine.SpriteRenderer>().renderer.sortingLayerName="A";
-					this.gameObject.GetComponent<UnityEngine.SpriteRenderer>().renderer.sortingOrder=500;
+					this.renderer.sortingLayerName="A";
+					this.renderer.sortingOrder=500;
 					distancefinded=Vector3.Distance(this.transform.position,toVector);
 					finddistance=false;
 			}
 			// The step is a thirtieth of the starting distance, so each flight takes 30 frames
 			// whatever its length.
-			this.transform.position=Vector3.MoveTowards(this.transform.position,toVector,1*distancefinded/30);
+			this.transform.position=Vector3.MoveTowards(this.transform.position,toVector,distancefinded/30);
 			if(Vector3.Distance(this.transform.position,toVector)<=0f){
 				// loadscoreadded makes the popup spawn once, though arrival checks repeat until
 				// the destroy.

@@ -56,7 +56,7 @@ public class UserStats : MonoBehaviour {
 								AppCount.LevelTimeRuning = TimeinFormate;
 					
 					
-								this.gameObject.GetComponent<UILabel> ().text = AppCount.LevelTimeRuning.ToString ();
+								this.gameObject.GetComponent<UILabel> ().text = AppCount.LevelTimeRuning;
 						} else {
 								AppCount.PauseGame = true;
 								AppCount.GameOver = true;

@@ -26,8 +26,6 @@ public class ZoomInOut : MonoBehaviour {
         return (value % 2 != 0);
     }
     void Start () {
-        float x_perc = (Screen.width / 1280f);
-        float y_perc = (Screen.height / 720f);
         Renderer boxRenderer = sampleimage.GetComponent<Renderer>();
         float width = boxRenderer.bounds.size.x;
         float height = boxRenderer.bounds.size.y;
