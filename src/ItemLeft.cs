@@ -11,8 +11,8 @@ public class ItemLeft : MonoBehaviour {
 	public static bool EndGamePlease1,EndGamePlease;// IT WILL DECIDE WHETHER OR NOT TO SHOW BIG ADD
 		// Use this for initialization
 		void Start () {
-				// Each level starts with exactly 10 items to find.
-				AppCount.TotalItemLeft = 10;
+				// Each level starts with as many items to find as the list shows.
+				AppCount.TotalItemLeft = ActiveobjectListCont.LimitofObjectToShow;
 				CheckUpdated = true;
 				counterminus = 0;
 				this.audio.clip=SoundCont.LevelClearGlobal;
