@@ -25,7 +25,7 @@ public class LoadGame : MonoBehaviour {
 			AppCount.hintAvail = PlayerPrefs.GetInt("HinttoSet");
 			string PlayTypeName = PlayType.GetComponent<UILabel>().text;
 			print("print the object game name "+PlayTypeName);
-			int vari = int.Parse(PlayTypeName);
+			int LevelNumber = int.Parse(PlayTypeName);
 			AppCount.TotalObjectToFindTime = 60*Dif;
 			AppCount.LevelName = LevelName.GetComponent<UILabel>().text;
 			StartCoroutine(playgame(Application.loadedLevel+1));
