@@ -94,7 +94,6 @@ public class ButtonController : MonoBehaviour {
             PlayerPrefs.SetString("Lastplayedlevelname", AppCount.LevelName);
             PlayerPrefs.SetInt("Level_" + AppCount.Level.ToString() + "_Unclocked", 2);
             PlayerPrefs.SetInt("Level_" + (AppCount.Level + 1).ToString() + "_Unclocked", 1);
-            PlayerPrefs.SetInt("Level_" + AppCount.Level.ToString() + "_Unclocked", 2);
             Destroy(GameObject.Find("SoundBox"));
             Destroy(GameObject.Find("SFX_All"));
             Application.LoadLevel(1);

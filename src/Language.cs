@@ -16,10 +16,6 @@ public class Language : MonoBehaviour {
 			GameObject.FindWithTag("activelang").gameObject.transform.position = gameObject.transform.position;
 		}else if(PlayerPrefs.GetInt("SelectedLanuuage")==langint){
 			GameObject.FindWithTag("activelang").gameObject.transform.position = gameObject.transform.position;
-		}else if(PlayerPrefs.GetInt("SelectedLanuuage")==langint){
-			GameObject.FindWithTag("activelang").gameObject.transform.position = gameObject.transform.position;
-		}else if(PlayerPrefs.GetInt("SelectedLanuuage")==langint){
-			GameObject.FindWithTag("activelang").gameObject.transform.position = gameObject.transform.position;
 		}
 	}
 	
