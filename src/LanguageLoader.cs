@@ -23,8 +23,8 @@ public class LanguageLoader : MonoBehaviour
     /// </summary>
     public static string[] UN_KEY;
     /// <summary>
-    /// Timing code per dialogue slot. It is stored as a string under "Dialogterm" + UN_KEY[i] and
-    /// is the same for every language.
+    /// Speaker per dialogue slot, the SwipeCharacter.charactertype that DialogTerm reads. It is
+    /// stored as a string under "Dialogterm" + UN_KEY[i] and is the same for every language.
     /// </summary>
     public static int[] CH_TEM;
     public static string[] USA_Dialogs;
@@ -324,7 +324,7 @@ public class LanguageLoader : MonoBehaviour
  
  
         
-        // The timing codes are indexed like UN_KEY. Together they produce keys such as
+        // The speaker codes are indexed like UN_KEY. Together they produce keys such as
         // "Dialogterm2_1" with the value "0". The writers attach meaning to slot 63 ("Chapter
         // Completed") and to the 99s ("Bottom Text after Piece Collected").
         CH_TEM[0] = 0;
@@ -798,7 +798,7 @@ public class LanguageLoader : MonoBehaviour
                   for (int i = 0; i < UN_KEY.Length; i++)
                   {
                  
-                      // The timing code is rewritten with the same value on every language change,
+                      // The speaker code is rewritten with the same value on every language change,
                       // because CH_TEM is shared by all languages.
                       PlayerPrefs.SetString("Dialogterm" + UN_KEY[i], CH_TEM[i].ToString());
 
