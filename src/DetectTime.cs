@@ -21,14 +21,14 @@ public class DetectTime : MonoBehaviour {
         {
             // A new change restarts the 2 s reset, so an older one can't blank it early.
             StopAllCoroutines();
-            StartCoroutine(rest());
+            StartCoroutine(reset());
             change1 = false;
         }
     }
     /// <summary>
     /// After 2 s the text is blanked and the time is zeroed.
     /// </summary>
-    IEnumerator rest()
+    IEnumerator reset()
     {
         yield return new WaitForSeconds(2);
         gameObject.GetComponent<TextMesh>().text = " ";
