@@ -26,7 +26,7 @@ public class ActiveobjectListCont : MonoBehaviour {
                 // as many entries as there are label children.
                 for (int x = 0; x < childcount; x++)
                 {
-                    string Replacestring = ActiveObejcts.ObjectOnListGlobal[x].Replace("_", " ");
+                    string LabelText = ActiveObejcts.ObjectOnListGlobal[x].Replace("_", " ");
                     // The scene object must be named exactly "ActoveObjects".
                     GameObject parentactive = GameObject.Find("ActoveObjects");
                     for (int g = parentactive.transform.childCount,z = 0; z < g; z++)
@@ -36,7 +36,7 @@ public class ActiveobjectListCont : MonoBehaviour {
                             parentactive.transform.GetChild(z).gameObject.GetComponent<TouchObject>().activeinlistcount = 1;
                         }
                     }
-                    gameObject.transform.GetChild(x).gameObject.GetComponent<UILabel>().text = Replacestring;
+                    gameObject.transform.GetChild(x).gameObject.GetComponent<UILabel>().text = LabelText;
                     activateobjects(ActiveObejcts.ObjectOnListGlobal[x]);
                     // Counts filled labels. Once it reaches the list length, a later load flag no
                     // longer refills them.

@@ -34,8 +34,8 @@ public class TouchObject : MonoBehaviour {
 				this.audio.Play();
 				xcountercheck=0;
 				GameObject ActiveObjectList = GameObject.Find ("ActiveList");
-				int TotalumberOfObjectin = ActiveObjectList.transform.childCount;
-				for (int i = 0; i < TotalumberOfObjectin; i++) {
+				int NumberOfObjects = ActiveObjectList.transform.childCount;
+				for (int i = 0; i < NumberOfObjects; i++) {
 						string Name = ActiveObjectList.transform.GetChild (i).gameObject.GetComponent<UILabel> ().text.Replace (" ", "_");
 						// Every list label matching this name is removed, and each one lowers the
 						// count.

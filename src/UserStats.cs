@@ -39,9 +39,9 @@ public class UserStats : MonoBehaviour {
 								// A set InitallizeGame.updatetime costs 5 seconds of countdown and
 								// shows the penalty on "TimeMinus".
 								time = time - 5;
-								GameObject Minusdelta = GameObject.Find ("TimeMinus").gameObject;
-								Minusdelta.GetComponent<DetectTime> ().detect_time += 5;
-								Minusdelta.GetComponent<DetectTime> ().change = true;
+								GameObject TimeMinus = GameObject.Find ("TimeMinus").gameObject;
+								TimeMinus.GetComponent<DetectTime> ().detect_time += 5;
+								TimeMinus.GetComponent<DetectTime> ().change = true;
 								InitallizeGame.updatetime = false;
 						} else {
 								time -= Time.deltaTime;
