@@ -229,8 +229,9 @@ public class PlayTests : SceneTest {
 		GameObject next = OpenLevel (3);
 		EndDialog ("Skip");
 		Assert.True (next.activeSelf);
-		Click (next, GameObject.FindWithTag ("MainCamera").camera);
-		Click (next, GameObject.FindWithTag ("MainCamera").camera);
+		Camera main = GameObject.FindWithTag ("MainCamera").camera;
+		Click (next, main);
+		Click (next, main);
 		Assert.Equal (3, PlayerPrefs.GetInt ("mapCount"));
 	}
 
